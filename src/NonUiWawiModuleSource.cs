@@ -11,6 +11,11 @@ namespace CYLATRO.Wawi
 {
     internal sealed class NonUiWawiModuleSource : CYLATRO.Infrastructure.Modularity.ModuleFilelistSource
     {
+        public NonUiWawiModuleSource(string moduleBasePath, System.Version version)
+            : base(moduleBasePath, version, GetNonUiModuleFiles(moduleBasePath))
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IList<string> GetNonUiModuleFiles(string currentExecutionFolder)
         {

@@ -6,8 +6,6 @@ using System;
 using System.Windows;
 using System.Windows.Interop;
 using CYLATRO.Infrastructure.Shared;
-using CYLATRO.Mvvm.Controller;
-using CYLATRO.Wawi.Contracts.Account;
 
 // ReSharper disable once CheckNamespace
 

@@ -10,6 +10,11 @@ namespace CYLATRO.Wawi
 {
     public sealed class WawiModuleSource : CYLATRO.Infrastructure.Modularity.ModuleFilelistSource
     {
+        public WawiModuleSource(string moduleBasePath, System.Version version)
+            : base(moduleBasePath, version, GetWawiModuleFiles(moduleBasePath))
+        {
+        }
+
         public static IList<string> GetWawiModules()
         {
             var assemblyLoadMagic = "CYLATRO.Wawi.Shared";

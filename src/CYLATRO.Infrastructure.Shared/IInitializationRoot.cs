@@ -1,0 +1,7 @@
+namespace CYLATRO.Infrastructure.Shared
+{
+    public interface IInitializationRoot
+    {
+        void Initialize();
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYLATRO.Mvvm.ViewModel
+{
+    /// <summary>
+    /// Marks a view model.
+    /// </summary>
+    public interface IViewModel
+    {
+    }
+}

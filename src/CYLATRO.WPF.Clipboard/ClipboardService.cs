@@ -1,0 +1,6 @@
+namespace CYLATRO.WPF.Clipboard
+{
+    public sealed class ClipboardService : IClipboardService
+    {
+    }
+}

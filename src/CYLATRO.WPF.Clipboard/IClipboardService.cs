@@ -1,0 +1,9 @@
+namespace CYLATRO.WPF.Clipboard
+{
+    /// <summary>
+    /// The clipboard of the application.
+    /// </summary>
+    public interface IClipboardService
+    {
+    }
+}
