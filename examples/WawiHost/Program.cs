@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CYLATRO.Wawi.Contracts.Application;
 using CYLATRO.Wawi.Startup;
 
 namespace WawiHost
@@ -13,22 +12,25 @@ namespace WawiHost
         [STAThread]
         private static void Main(string[] args)
         {
-            var startup = new WawiCoreStartup();
-
             if (Array.IndexOf(args, "--headless") >= 0)
             {
+                var startup = new WawiCoreStartup();
                 startup.ApplicationStart();
                 startup.ApplicationShutdown();
                 return;
             }
 
+            // WPF makes the core's assembly its resource assembly only where no entry assembly is set,
+            // as in a native host; here the core gets an application domain of its own for that.
+            var coreDomain = AppDomain.CreateDomain("Wawi");
+            var core = (CoreHost)coreDomain.CreateInstanceAndUnwrap(typeof(CoreHost).Assembly.FullName, typeof(CoreHost).FullName);
+
             using (var mainForm = new Form { Text = "Wawi host" })
             {
-                var applicationDomain = new WawiKernApplicationDomain();
-                mainForm.Shown += (sender, e) => startup.ApplicationStartFinished();
-                mainForm.FormClosed += (sender, e) => startup.ApplicationShutdown();
+                mainForm.Shown += (sender, e) => core.ApplicationStartFinished();
+                mainForm.FormClosed += (sender, e) => core.ApplicationShutdown();
 
-                startup.ApplicationStart(mainForm.Handle, applicationDomain, startup.GetWawiModuleSource());
+                core.ApplicationStart(mainForm.Handle);
                 Application.Run(mainForm);
             }
         }
