@@ -20,9 +20,15 @@ namespace DevExpress.Mvvm.UI
 
         public IEnumerable<IFileInfo> Files { get; private set; } = new IFileInfo[0];
 
-        public bool ShowDialog()
+        public bool ShowDialog(string directoryName)
         {
-            using (var dialog = new OpenFileDialog { Filter = Filter, FilterIndex = FilterIndex, Title = Title })
+            using (var dialog = new OpenFileDialog
+            {
+                Filter = Filter,
+                FilterIndex = FilterIndex,
+                Title = Title,
+                InitialDirectory = directoryName
+            })
             {
                 var chosen = dialog.ShowDialog() == DialogResult.OK;
                 FilterIndex = dialog.FilterIndex;

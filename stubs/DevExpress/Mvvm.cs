@@ -23,7 +23,7 @@ namespace DevExpress.Mvvm
 
         string Title { get; set; }
 
-        bool ShowDialog();
+        bool ShowDialog(string directoryName);
     }
 
     public interface ISaveFileDialogService

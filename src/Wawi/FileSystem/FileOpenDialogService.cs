@@ -80,7 +80,7 @@ namespace CYLATRO.Wawi.FileSystem
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ShowDialog(string directoryName)
         {
-            return _openFileDialogService.ShowDialog();
+            return _openFileDialogService.ShowDialog(directoryName);
         }
 
         /// <summary>
