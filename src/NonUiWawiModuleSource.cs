@@ -19,7 +19,7 @@ namespace CYLATRO.Wawi
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IList<string> GetNonUiModuleFiles(string currentExecutionFolder)
         {
-            var assemblyLoadMagic =
+            var sharedModules =
                 Path.Combine(currentExecutionFolder, "CYLATRO.Wawi.Shared.*Module.dll");
             var accountModule = AccountModule.FileName;
             var shippingTrackingModule = TrackingModule.FileName;
@@ -31,7 +31,7 @@ namespace CYLATRO.Wawi
             var eazyAuctionSyncEbayModule = EazyAuction.Synchronization.Ebay.EazyAuctionSynchronizationEbayModule
                 .FileName;
             var oauthModule = Oauth.Module.OauthModule.FileName;
-            var datevFilesMagic =
+            var datevAutomatikModules =
                 Path.Combine(currentExecutionFolder, "jtldatevautomatik_wawi.*Module.dll");
             var wawiSyncModule = Sync.SyncModule.FileName;
             var windowsModule = Windows.WawiWindowsModule.FileName;
@@ -45,14 +45,14 @@ namespace CYLATRO.Wawi
             var modules = new List<string>()
             {
                 windowsModule,
-                assemblyLoadMagic,
+                sharedModules,
                 accountModule,
                 shippingTrackingModule,
                 vatCheckModule,
                 eazyAuctionSyncModule,
                 eazyAuctionSyncEbayModule,
                 oauthModule,
-                datevFilesMagic,
+                datevAutomatikModules,
                 wawiSyncModule,
                 fulfillmentNetworkModule,
                 abrechnungModule,

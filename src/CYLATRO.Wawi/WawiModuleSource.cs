@@ -17,7 +17,7 @@ namespace CYLATRO.Wawi
 
         public static IList<string> GetWawiModules()
         {
-            var assemblyLoadMagic = "CYLATRO.Wawi.Shared";
+            var sharedModules = "CYLATRO.Wawi.Shared";
             var accountModule = AccountModule.Name;
             var windowsModule = Windows.WawiWindowsModule.Name;
             var shippingTrackingModule = TrackingModule.Name;
@@ -28,20 +28,20 @@ namespace CYLATRO.Wawi
             var versandgruppenModule = Marktplatzverwaltung.Versandgruppen.VersandgruppenModule.Name;
             var editorModule = Editors.EditorsModule.Name;
             var vatCheckModule = VatCheck.VatCheckModule.Name;
-            var informationDialogsAssemblyLoadMagic = "CYLATRO.Wawi.InformationDialogs";
-            var updateDialogsAssemblyLoadMagic = "CYLATRO.Wawi.Updates.Dialogs";
+            var informationDialogsModules = "CYLATRO.Wawi.InformationDialogs";
+            var updateDialogsModules = "CYLATRO.Wawi.Updates.Dialogs";
             var kundenverwaltungModule = Kundenverwaltung.KundenverwaltungModul.Name;
             var amazonVersandModul = Amazon.ManuellerVersand.AmazonManuellerVersandModule.Name;
             var lieferschwellenModule = Steuer.Lieferschwellen.DeliveryLimitModule.Name;
-            var kundenKategoriModule = Stammdaten.KundenKategorien.KundenKategorienModule.Name;
+            var kundenKategorienModule = Stammdaten.KundenKategorien.KundenKategorienModule.Name;
             var eazyAuctionSyncModule = EazyAuction.Synchronization.EazyAuctionSynchronizationModule.Name;
             var eazyAuctionSyncEbayModule = EazyAuction.Synchronization.Ebay.EazyAuctionSynchronizationEbayModule
                 .Name;
             var verkaufskanaeleModule = Verkaufskanaele.VerkaufskanaeleModule.Name;
             var widgetWindowModule = WidgetWindow.WidgetWindowModule.Name;
             var oauthModul = Oauth.Module.OauthModule.Name;
-            var datevFilesMagic = "jtldatevautomatik_wawi";
-            var developmentForeignerMagic = "TestsGoHere";
+            var datevAutomatikModules = "jtldatevautomatik_wawi";
+            var testModules = "TestsGoHere";
             var fulfillmentNetworkModule = FulfillmentNetwork2Module.Name;
             var wawiSyncModule = Sync.SyncModule.Name;
             var abrechnungModule = Abrechnung.AbrechnungModul.Name;
@@ -59,7 +59,7 @@ namespace CYLATRO.Wawi
 
             var modules = new List<string>()
             {
-                assemblyLoadMagic,
+                sharedModules,
                 accountModule,
                 windowsModule,
                 shippingTrackingModule,
@@ -70,19 +70,19 @@ namespace CYLATRO.Wawi
                 versandgruppenModule,
                 editorModule,
                 vatCheckModule,
-                informationDialogsAssemblyLoadMagic,
-                updateDialogsAssemblyLoadMagic,
+                informationDialogsModules,
+                updateDialogsModules,
                 kundenverwaltungModule,
                 amazonVersandModul,
                 lieferschwellenModule,
-                kundenKategoriModule,
+                kundenKategorienModule,
                 eazyAuctionSyncModule,
                 eazyAuctionSyncEbayModule,
                 verkaufskanaeleModule,
                 widgetWindowModule,
                 oauthModul,
-                datevFilesMagic,
-                developmentForeignerMagic,
+                datevAutomatikModules,
+                testModules,
                 fulfillmentNetworkModule,
                 wawiSyncModule,
                 abrechnungModule,
@@ -104,7 +104,7 @@ namespace CYLATRO.Wawi
 
         public static IList<string> GetWawiModuleFiles(string currentExecutionFolder)
         {
-            var assemblyLoadMagic = Path.Combine(currentExecutionFolder, "CYLATRO.Wawi.Shared.*Module.dll");
+            var sharedModules = Path.Combine(currentExecutionFolder, "CYLATRO.Wawi.Shared.*Module.dll");
             var accountModule = AccountModule.FileName;
             var windowsModule = Windows.WawiWindowsModule.FileName;
             var shippingTrackingModule = TrackingModule.FileName;
@@ -115,22 +115,22 @@ namespace CYLATRO.Wawi
             var versandgruppenModule = Marktplatzverwaltung.Versandgruppen.VersandgruppenModule.FileName;
             var editorModule = Editors.EditorsModule.FileName;
             var vatCheckModule = VatCheck.VatCheckModule.FileName;
-            var informationDialogsAssemblyLoadMagic =
+            var informationDialogsModules =
                 Path.Combine(currentExecutionFolder, @"CYLATRO.Wawi.InformationDialogs.*Module.dll");
-            var updateDialogsAssemblyLoadMagic =
+            var updateDialogsModules =
                 Path.Combine(currentExecutionFolder, @"CYLATRO.Wawi.Updates.Dialogs.*Module.dll");
             var kundenverwaltungModule = Kundenverwaltung.KundenverwaltungModul.FileName;
             var amazonVersandModul = Amazon.ManuellerVersand.AmazonManuellerVersandModule.FileName;
             var lieferschwellenModule = Steuer.Lieferschwellen.DeliveryLimitModule.FileName;
-            var kundenKategoriModule = Stammdaten.KundenKategorien.KundenKategorienModule.FileName;
+            var kundenKategorienModule = Stammdaten.KundenKategorien.KundenKategorienModule.FileName;
             var eazyAuctionSyncModule = EazyAuction.Synchronization.EazyAuctionSynchronizationModule.FileName;
             var eazyAuctionSyncEbayModule = EazyAuction.Synchronization.Ebay.EazyAuctionSynchronizationEbayModule
                 .FileName;
             var verkaufskanaeleModule = Verkaufskanaele.VerkaufskanaeleModule.FileName;
             var widgetWindowModule = WidgetWindow.WidgetWindowModule.FileName;
             var oauthModul = Oauth.Module.OauthModule.FileName;
-            var datevFilesMagic = Path.Combine(currentExecutionFolder, "jtldatevautomatik_wawi.*Module.dll");
-            var developmentForeignerMagic = Path.Combine(currentExecutionFolder, "TestsGoHere.*Module.dll");
+            var datevAutomatikModules = Path.Combine(currentExecutionFolder, "jtldatevautomatik_wawi.*Module.dll");
+            var testModules = Path.Combine(currentExecutionFolder, "TestsGoHere.*Module.dll");
             var fulfillmentNetworkModule = FulfillmentNetwork2Module.FileName;
             var wawiSyncModule = Sync.SyncModule.FileName;
             var abrechnungModule = Abrechnung.AbrechnungModul.FileName;
@@ -148,7 +148,7 @@ namespace CYLATRO.Wawi
 
             var modules = new List<string>()
             {
-                assemblyLoadMagic,
+                sharedModules,
                 accountModule,
                 windowsModule,
                 shippingTrackingModule,
@@ -160,18 +160,18 @@ namespace CYLATRO.Wawi
                 editorModule,
                 kundenverwaltungModule,
                 vatCheckModule,
-                informationDialogsAssemblyLoadMagic,
-                updateDialogsAssemblyLoadMagic,
+                informationDialogsModules,
+                updateDialogsModules,
                 amazonVersandModul,
                 lieferschwellenModule,
-                kundenKategoriModule,
+                kundenKategorienModule,
                 eazyAuctionSyncModule,
                 eazyAuctionSyncEbayModule,
                 verkaufskanaeleModule,
                 widgetWindowModule,
                 oauthModul,
-                datevFilesMagic,
-                developmentForeignerMagic,
+                datevAutomatikModules,
+                testModules,
                 fulfillmentNetworkModule,
                 wawiSyncModule,
                 abrechnungModule,
