@@ -41,15 +41,14 @@ namespace CYLATRO.Wawi.Startup
             IResourceService resourceService)
         {
             Bootstrapper = new WawiBootstrapper(resourceService, WawiEnvironment);
-            Bootstrapper.BeforeModuleInitialization += InitializeDataContainers;
+            Bootstrapper.BeforeModuleInitialization += OnBeforeModuleInitialization;
             Bootstrapper.Run(wawiModuleSource, platformProvider);
-            Bootstrapper.BeforeModuleInitialization -= InitializeDataContainers;
+            Bootstrapper.BeforeModuleInitialization -= OnBeforeModuleInitialization;
         }
         
-        private void InitializeDataContainers(object sender, ServicePoolEventArgs e)
+        private void OnBeforeModuleInitialization(object sender, ServicePoolEventArgs e)
         {
-            var servicePool = e.ServicePool;
-            RegisterShellController(servicePool);
+            RegisterShellController(e.ServicePool);
         }
 
         private void RegisterShellController(IServicePool serviceContainer)
@@ -59,7 +58,7 @@ namespace CYLATRO.Wawi.Startup
             serviceContainer.RegisterTypeInstance<IWawiShellController>(wawiShellController);
         }
 
-        private void SplashScreen()
+        private void ShowSplashScreen()
         {
             splashScreenWindow = new SplashScreenWindow
             {
@@ -92,7 +91,7 @@ namespace CYLATRO.Wawi.Startup
             WawiUiResourceService.SetDevExpressTheme();
             WinformsInteropSwitch.Enable();
             RemoteDesktopMessagesHookService.Instance.Register();
-            SplashScreen();
+            ShowSplashScreen();
 
             var platformProvider = new DispatcherPlatformProvider(wawiApplicationDomain.Dispatcher);
             
