@@ -14,7 +14,7 @@ namespace CYLATRO.Wawi.ViewAggregation
 {
     internal sealed class ViewDataTemplateAggregator : ModuleAnalyzerBase
     {
-        private static readonly Type viewModelType;
+        private static readonly Type viewModelInterface;
         private static readonly Type dataTemplateProviderInterface;
         private readonly IResourceService resourceService;
 
@@ -38,21 +38,21 @@ namespace CYLATRO.Wawi.ViewAggregation
             var moduleAssembly = GetModuleAssembly(moduleInfo);
             Log.Debug("Analyzing assembly for data templates: " + moduleAssembly.FullName);
 
-            var dataTemplateClasses = GetDataTemplateClasses(moduleAssembly);
-            if (dataTemplateClasses.Any())
+            var dataTemplates = GetDataTemplates(moduleAssembly);
+            if (dataTemplates.Any())
             {
                 var dataTemplateResources = new ResourceDictionary();
-                dataTemplateClasses.ForEach(
+                dataTemplates.ForEach(
                     dt => dataTemplateResources.Add(dt.DataTemplateKey, dt));
                 resourceService.AddResource(dataTemplateResources);
             }
         }
 
-        private IList<DataTemplate> GetDataTemplateClasses(Assembly assembly)
+        private IList<DataTemplate> GetDataTemplates(Assembly assembly)
         {
-            var assemblyTypes = assembly.GetTypes()
+            var viewModelTypes = assembly.GetTypes()
                 .Where(type => type.IsClass && type.IsAbstract == false && type.IsInterface == false &&
-                               viewModelType.IsAssignableFrom(type)).ToList();
+                               viewModelInterface.IsAssignableFrom(type)).ToList();
             
             var viewTypes = assembly.GetTypes().Where(
                 type => type.GetInterfaces().Any(
@@ -61,38 +61,37 @@ namespace CYLATRO.Wawi.ViewAggregation
                         dataTemplateProviderInterface.IsAssignableFrom(intf.GetGenericTypeDefinition())))
                 .ToList();
 
-            if (!assemblyTypes.Any())
+            if (!viewModelTypes.Any())
             {
                 return new List<DataTemplate>();
             }
 
-            //foreach assemblyType the corresponding viewType class must be linked
-            var dataTemplateClasses = new List<DataTemplate>();
-            foreach (var assemblyType in assemblyTypes.Where(type => resourceService.HasDataTemplateResourceForType(type) == false))
+            //foreach viewModelType the corresponding viewType class must be linked
+            var dataTemplates = new List<DataTemplate>();
+            foreach (var viewModelType in viewModelTypes.Where(type => resourceService.HasDataTemplateResourceForType(type) == false))
             {
-                var genericInterfaces = dataTemplateProviderInterface.MakeGenericType(assemblyType);
-                var linkedViewTypes = viewTypes.Where(viewType => genericInterfaces.IsAssignableFrom(viewType)).ToList();
+                var linkedViewInterface = dataTemplateProviderInterface.MakeGenericType(viewModelType);
+                var linkedViewTypes = viewTypes.Where(viewType => linkedViewInterface.IsAssignableFrom(viewType)).ToList();
 
                 if (linkedViewTypes.Count > 1)
                 {
                     throw new MultipleViewDefinitionException(
-                        string.Format("More than one view is defined for ViewModel '{0}'", assemblyType));
+                        string.Format("More than one view is defined for ViewModel '{0}'", viewModelType));
                 }
 
                 if (linkedViewTypes.Count != 1)
                 {
-                    Log.Debug("No view was found for ViewModel " + assemblyType.Name);
+                    Log.Debug("No view was found for ViewModel " + viewModelType.Name);
                     continue;
                 }
 
                 var viewType = linkedViewTypes.First();
-                Log.Debug("Found ViewModel " + assemblyType.Name + " with view " + viewType.Name);
+                Log.Debug("Found ViewModel " + viewModelType.Name + " with view " + viewType.Name);
 
-                var dataTemplate = CreateDataTemplate(assemblyType, viewType);
-                dataTemplateClasses.Add(dataTemplate);
+                dataTemplates.Add(CreateDataTemplate(viewModelType, viewType));
             }
             
-            return dataTemplateClasses;
+            return dataTemplates;
         }
 
         private DataTemplate CreateDataTemplate(Type viewModelType, Type viewType)
@@ -112,14 +111,12 @@ namespace CYLATRO.Wawi.ViewAggregation
             parserContext.XmlnsDictionary.Add("vm", "viewModel");
             parserContext.XmlnsDictionary.Add("View", "View");
             parserContext.XmlnsDictionary.Add("viewModel", "viewModel");
-            var dataTemplate = (DataTemplate)System.Windows.Markup.XamlReader.Parse(dataTemplateXaml, parserContext);
-            
-            return dataTemplate;
+            return (DataTemplate)System.Windows.Markup.XamlReader.Parse(dataTemplateXaml, parserContext);
         }
 
         static ViewDataTemplateAggregator()
         {
-            viewModelType = typeof(IViewModel);
+            viewModelInterface = typeof(IViewModel);
             dataTemplateProviderInterface = typeof(IViewFor<>);
         }
 
