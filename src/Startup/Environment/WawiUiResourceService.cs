@@ -143,16 +143,16 @@ namespace CYLATRO.Wawi.Startup.Environment
 						new PropertyMetadata(10)
 					);
 					break;
-				case (1<<0):
-				case (2<<15):
+				case 1:
+				case 1 << 16:
 					Timeline.DesiredFrameRateProperty.OverrideMetadata
 					(
 						typeof (Timeline),
 						new PropertyMetadata(20)
 					);
 					break;
-				case (1<<1):
-				case (2<<16):
+				case 2:
+				case 2 << 16:
 					Timeline.DesiredFrameRateProperty.OverrideMetadata
 					(
 						typeof (Timeline),
