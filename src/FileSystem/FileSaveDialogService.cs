@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Runtime.CompilerServices;
 using DevExpress.Mvvm;
@@ -114,7 +113,7 @@ namespace CYLATRO.Wawi.FileSystem
 
       /// <inheritdoc/>
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public bool ShowDialog(string directoryName, string fileName) => _saveFileDialogService.ShowDialog((Action<CancelEventArgs>)null, directoryName, fileName);
+      public bool ShowDialog(string directoryName, string fileName) => _saveFileDialogService.ShowDialog(null, directoryName, fileName);
 
       /// <inheritdoc/>
       [MethodImpl(MethodImplOptions.NoInlining)]
