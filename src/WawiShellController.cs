@@ -104,14 +104,14 @@ namespace CYLATRO.Wawi
             base.Dispose(isDisposing);
         }
 
-        private void InitializeViewModelBrowser(IViewModelBrowserController widgetWindowController)
+        private void InitializeViewModelBrowser(IViewModelBrowserController viewModelBrowserController)
         {
-            if (widgetWindowController == null)
+            if (viewModelBrowserController == null)
                 return;
 
-            ViewModel.ViewModelBrowserViewModel = widgetWindowController.ViewModel;
+            ViewModel.ViewModelBrowserViewModel = viewModelBrowserController.ViewModel;
 
-            widgetWindowController.Initialize();
+            viewModelBrowserController.Initialize();
         }
 
         #endregion

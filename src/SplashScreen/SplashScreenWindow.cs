@@ -48,13 +48,13 @@ namespace CYLATRO.Wawi.SplashScreen
         /// </param>
         private void OnClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            HideRunningPreloadWindows();
+            PreloadControlResources();
         }
 
         /// <summary>
         /// Shows and closes an invisible preload-<see cref="Window"/> to load the control resources.
         /// </summary>
-        private static void HideRunningPreloadWindows()
+        private static void PreloadControlResources()
         {
             var preloadWindowInstance = new PreloadControlResourcesWindow
                                             {

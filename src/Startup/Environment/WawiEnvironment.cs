@@ -102,7 +102,7 @@ namespace CYLATRO.Wawi.Startup.Environment
                                 .GlobalSettingKey.SettingName
                             == EnvironmentSettings.ActivateLowAnimations));
 
-                this.LoadMandanten(settings);
+                this.LoadTrackingSettings(settings);
             }
         }
 
@@ -164,7 +164,7 @@ namespace CYLATRO.Wawi.Startup.Environment
         /// The settings.
         /// </param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadMandanten(
+        private void LoadTrackingSettings(
             IList<GlobalSettingDto> settings)
         {
             GlobalSettingDto deviceId = settings.FirstOrDefault(
